@@ -2,71 +2,202 @@ using System.Diagnostics;
 
 namespace Obsalin
 {
-  public class AppSettings
-  {
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string phoneFormat;
+    public class AppSettings
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string phoneFormat;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string filterPhoneInitial;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string filterPhoneInitial;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string username;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string username;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string password;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string password;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private bool isSaveOnlyHasPhone;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool isSaveOnlyHasPhone;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int intervalListMin;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalListMin;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int intervalListMax;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalListMax;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int intervalNextPageMin;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalNextPageMin;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int intervalNextPageMax;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalNextPageMax;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int intervalDetailMin;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalDetailMin;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private int intervalDetailMax;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalDetailMax;
 
-    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string filterUrls;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string filterUrls;
 
-        public string PhoneFormat { get => phoneFormat; set => phoneFormat = value; }
-        public string FilterPhoneInitial { get => filterPhoneInitial; set => filterPhoneInitial = value; }
-        public string Username { get => username; set => username = value; }
-        public string Password { get => password; set => password = value; }
-        public bool IsSaveOnlyHasPhone { get => isSaveOnlyHasPhone; set => isSaveOnlyHasPhone = value; }
-        public int IntervalListMin { get => intervalListMin; set => intervalListMin = value; }
-        public int IntervalListMax { get => intervalListMax; set => intervalListMax = value; }
-        public int IntervalNextPageMin { get => intervalNextPageMin; set => intervalNextPageMin = value; }
-        public int IntervalNextPageMax { get => intervalNextPageMax; set => intervalNextPageMax = value; }
-        public int IntervalDetailMin { get => intervalDetailMin; set => intervalDetailMin = value; }
-        public int IntervalDetailMax { get => intervalDetailMax; set => intervalDetailMax = value; }
-        public string FilterUrls { get => filterUrls; set => filterUrls = value; }
+        public string PhoneFormat
+        {
+            get
+            {
+                return phoneFormat;
+            }
+            set
+            {
+                phoneFormat = value;
+            }
+        }
+
+        public string FilterPhoneInitial
+        {
+            get
+            {
+                return filterPhoneInitial;
+            }
+            set
+            {
+                filterPhoneInitial = value;
+            }
+        }
+
+        public string Username
+        {
+            get
+            {
+                return username;
+            }
+            set
+            {
+                username = value;
+            }
+        }
+
+        public string Password
+        {
+            get
+            {
+                return password;
+            }
+            set
+            {
+                password = value;
+            }
+        }
+
+        public bool IsSaveOnlyHasPhone
+        {
+            get
+            {
+                return isSaveOnlyHasPhone;
+            }
+            set
+            {
+                isSaveOnlyHasPhone = value;
+            }
+        }
+
+        public int IntervalListMin
+        {
+            get
+            {
+                return intervalListMin;
+            }
+            set
+            {
+                intervalListMin = value;
+            }
+        }
+
+        public int IntervalListMax
+        {
+            get
+            {
+                return intervalListMax;
+            }
+            set
+            {
+                intervalListMax = value;
+            }
+        }
+
+        public int IntervalNextPageMin
+        {
+            get
+            {
+                return intervalNextPageMin;
+            }
+            set
+            {
+                intervalNextPageMin = value;
+            }
+        }
+
+        public int IntervalNextPageMax
+        {
+            get
+            {
+                return intervalNextPageMax;
+            }
+            set
+            {
+                intervalNextPageMax = value;
+            }
+        }
+
+        public int IntervalDetailMin
+        {
+            get
+            {
+                return intervalDetailMin;
+            }
+            set
+            {
+                intervalDetailMin = value;
+            }
+        }
+
+        public int IntervalDetailMax
+        {
+            get
+            {
+                return intervalDetailMax;
+            }
+            set
+            {
+                intervalDetailMax = value;
+            }
+        }
+
+        public string FilterUrls
+        {
+            get
+            {
+                return filterUrls;
+            }
+            set
+            {
+                filterUrls = value;
+            }
+        }
 
         public AppSettings()
-    {
-      PhoneFormat = Module1.SERT((""), 969481450);
-      FilterPhoneInitial = Module1.SERT(("ǕǚǙǚǘ"), 732824033);
-      Username = ("");
-      Password = ("");
-      IsSaveOnlyHasPhone = false;
-      IntervalListMin = 1;
-      IntervalListMax = 5;
-      IntervalNextPageMin = 1;
-      IntervalNextPageMax = 5;
-      IntervalDetailMin = 1;
-      IntervalDetailMax = 5;
-      FilterUrls = Module1.SERT((""), 157858191);
+        {
+            PhoneFormat = Module1.SERT("", 1140937300);
+            FilterPhoneInitial = Module1.SERT("膵膺膹膺膸", 702513537);
+            Username = "";
+            Password = "";
+            IsSaveOnlyHasPhone = false;
+            IntervalListMin = 1;
+            IntervalListMax = 5;
+            IntervalNextPageMin = 1;
+            IntervalNextPageMax = 5;
+            IntervalDetailMin = 1;
+            IntervalDetailMax = 5;
+            FilterUrls = Module1.SERT("", 179537723);
+        }
     }
-  }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using Sunny.UI;
 using WebView2.DevTools.Dom;
 

@@ -1,7 +1,6 @@
 using WebView2.DevTools.Dom;
 using Mapster;
 using Newtonsoft.Json;
-using Serenity;
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;

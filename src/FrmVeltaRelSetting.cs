@@ -11,10 +11,6 @@ using Microsoft.Web.WebView2.Core;
 using System.Security.Policy;
 using Microsoft.Web.WebView2.WinForms;
 using WebView2.DevTools.Dom;
-using Serenity.Services;
-using AngleSharp.Html.Dom;
-using AngleSharp.Html;
-using AngleSharp.Dom;
 
 namespace Obsalin
 {

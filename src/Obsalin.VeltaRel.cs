@@ -4,6 +4,85 @@ using Microsoft.Web.WebView2.Core;
 namespace Obsalin {
     public partial class FrmVeltaRel : FrmWithCallBack
     {
+        int WaitingSeconds;
+
+        public FrmVeltaRel() : base(1, "VeltaRel", "VeltaRel", Environment.UserName)
+        {
+            InitializeComponent();
+        }
+
+        private async void FrmVeltaRel_Load(object sender, EventArgs e)
+        {
+            Category.Text = Session.Category;
+            LimitResults.Value = Session.TargetLimit;
+            Start();
+            BtnContinue.Visible = Session.LastProcess == "Page" && Session.Targets.Count > 0;
+            Driver = await Browser.InitAsync();
+            InitCallBackFilter();
+        }
+
+        private async void BtnProses_Click(object sender, EventArgs e)
+        {
+            if (Session.IsProcessing) {
+                StopScrape();
+                return;
+            }
+            Session.Category = Category.Text;
+            Session.TargetLimit = (int)LimitResults.Value;
+            Session.IsProcessing = true;
+            BtnProses.Text = CT.Current.Stop;
+            timerSaveSetting.Enabled = true;
+
+            await ScrapeResultsAsync();
+            if (Session.IsProcessing) {
+                Session.LastProcess = "Page";
+                LockOtherForProses();
+            }
+        }
+
+        private void BtnContinue_Click(object sender, EventArgs e)
+        {
+            LockOtherForProses();
+        }
+
+        private void BtnOtherOptions_Click(object sender, EventArgs e)
+        {
+            using (var frm = new FrmVeltaRelSetting(Session)) frm.ShowDialog(this);
+            InitCallBackFilter();
+            SaveSession(false);
+        }
+
+        private void timerSaveSetting_Tick(object sender, EventArgs e)
+        {
+            SaveSession(false);
+        }
+
+        private void TimerWaiting_Tick(object sender, EventArgs e)
+        {
+            WaitingSeconds -= 1;
+            if (WaitingSeconds <= 0) StartWaiting();
+            else Waiting.Text = $"{WaitingSeconds} {CT.Current.Seconds}";
+        }
+
+        void GetDetail()
+        {
+            Scrape();
+        }
+
+        void StopScrape()
+        {
+            StartWaiting();
+            Start();
+        }
+
+        void ShowWaiting(int seconds)
+        {
+            WaitingSeconds = seconds;
+            Waiting.Text = $"{seconds} {CT.Current.Seconds}";
+            Waiting.Visible = true;
+            TimerWaiting.Start();
+        }
+
         void LockOtherForProses()
         {
             BtnContinue.Visible = false;

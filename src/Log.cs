@@ -1,0 +1,18 @@
+using System;
+
+namespace Obsalin
+{
+    public class Log
+    {
+        public DateTime Time { get; set; }
+        public string Message { get; set; }
+        public string Type { get; set; }
+
+        public Log(string message, string type)
+        {
+            Time = DateTime.Now;
+            Message = message;
+            Type = type;
+        }
+    }
+}
