@@ -62,7 +62,7 @@ namespace Obsalin
             // PanelTop
             //
             this.PanelTop.Dock = System.Windows.Forms.DockStyle.Top;
-            this.PanelTop.Height = 64;
+            this.PanelTop.Height = 34;
             this.PanelTop.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.Category, this.LimitResults, this.SaveToList, this.BtnAddList, this.BtnRefreshList,
                 this.BtnOtherOptions, this.BtnActions, this.BtnProses, this.BtnContinue, this.BtnExportToExcel,

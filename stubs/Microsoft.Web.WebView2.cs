@@ -20,10 +20,10 @@ namespace Microsoft.Web.WebView2.Core
     public class CoreWebView2
     {
         readonly List<KeyValuePair<string, CoreWebView2WebResourceContext>> filters = new List<KeyValuePair<string, CoreWebView2WebResourceContext>>();
-        readonly Control owner;
+        readonly WinForms.WebView2 owner;
         internal HtmlAgilityPack.HtmlDocument Document = new HtmlAgilityPack.HtmlDocument();
 
-        internal CoreWebView2(Control owner)
+        internal CoreWebView2(WinForms.WebView2 owner)
         {
             this.owner = owner;
         }
@@ -76,7 +76,7 @@ namespace Microsoft.Web.WebView2.Core
             Document = new HtmlAgilityPack.HtmlDocument();
             Document.LoadHtml(html);
             Source = uri;
-            owner.Invalidate();
+            owner.ShowPage();
             NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs(success));
         }
 
@@ -133,9 +133,17 @@ namespace Microsoft.Web.WebView2.Core
 
 namespace Microsoft.Web.WebView2.WinForms
 {
-    /// <summary>The browser control: draws the address and the text of the loaded page.</summary>
+    /// <summary>The browser control: an address box (Enter opens the address) over the text of the page.</summary>
     public class WebView2 : Control
     {
+        readonly TextBox address = new TextBox { Dock = DockStyle.Top };
+
+        public WebView2()
+        {
+            Controls.Add(address);
+            address.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) CoreWebView2?.Navigate(address.Text); };
+        }
+
         public CoreWebView2 CoreWebView2 { get; private set; }
 
         public Task EnsureCoreWebView2Async()
@@ -144,12 +152,19 @@ namespace Microsoft.Web.WebView2.WinForms
             return Task.FromResult(0);
         }
 
+        internal void ShowPage()
+        {
+            address.Text = CoreWebView2.Source;
+            Invalidate();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             if (CoreWebView2 == null) return;
-            var text = CoreWebView2.Source + "\r\n\r\n" + HtmlEntity.DeEntitize(CoreWebView2.Document.DocumentNode.InnerText).Trim();
-            TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, ForeColor, TextFormatFlags.WordBreak);
+            var text = HtmlEntity.DeEntitize(CoreWebView2.Document.DocumentNode.InnerText).Trim();
+            var area = new Rectangle(4, address.Height + 4, Width - 8, Height - address.Height - 8);
+            TextRenderer.DrawText(e.Graphics, text, Font, area, ForeColor, TextFormatFlags.WordBreak);
         }
     }
 }
