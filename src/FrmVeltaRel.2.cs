@@ -34,6 +34,7 @@ namespace Obsalin
                     {
                         AddLog(Module1.SERT("", 660831796), Module1.SERT("됌됫됣됪", 1149219909), true);
                         StopScrape();
+                        return;
                     }
 
                     step = 3;
@@ -51,6 +52,7 @@ namespace Obsalin
                     {
                         AddLog(Module1.SERT("", 794445257), Module1.SERT("嗃嗤嗬嗥", 462050698), true);
                         StopScrape();
+                        return;
                     }
 
                     step = 4;

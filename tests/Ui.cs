@@ -45,6 +45,12 @@ namespace Obsalin.Tests
             }
         }
 
+        public static T Complete<T>(System.Threading.Tasks.Task<T> task)
+        {
+            Until(() => task.IsCompleted);
+            return task.Result;
+        }
+
         public static FrmVeltaRel Open()
         {
             var form = new FrmVeltaRel();
