@@ -40,7 +40,7 @@ namespace Obsalin.Tests
                 Assert.Equal(5, form.Session.TargetLimit);
                 Assert.Empty(form.Session.Targets);
                 Assert.NotEqual("Page", form.Session.LastProcess);
-                Assert.True(form.Session.Logs.Count > logs);
+                Assert.Equal(logs + 1, form.Session.Logs.Count);
                 Assert.True(Get<ListBox>(form, "LogView").Items.Count > 0);
                 Assert.Equal(CT.Current.Start, Button(form, "BtnProses").Text);
             });

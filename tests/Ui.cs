@@ -14,6 +14,8 @@ namespace Obsalin.Tests
     /// <summary>Runs a test on a UI thread of its own, as the program runs its windows, and reaches their controls.</summary>
     static class Ui
     {
+        static Exception failure;
+
         public static string Page(string name) => new Uri(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pages", name)).AbsoluteUri;
 
         public static void Run(Action body)
@@ -23,8 +25,10 @@ namespace Obsalin.Tests
             Exception error = null;
             var thread = new Thread(() =>
             {
+                failure = null;
                 try { body(); }
                 catch (Exception ex) { error = ex; }
+                error = failure ?? error;
                 foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -68,7 +72,8 @@ namespace Obsalin.Tests
                 var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
                 if (form == null) return;
                 timer.Dispose();
-                act(form);
+                try { act(form); }
+                catch (Exception ex) { failure = ex; form.Close(); }
             };
             timer.Start();
         }
