@@ -59,6 +59,7 @@ namespace Obsalin
                     {
                         AddLog("", "ܟܸܹܰ", true);
                         base.Session.Targets.RemoveAll(x => x.Url == item.Url);
+                        Invoke(new Action(IncreaseProgress));
                     }
                     else
                     {
@@ -133,6 +134,7 @@ namespace Obsalin
                         {
                             AddLog(string.Format("", step, item.Url, BaseConfig<CT>.Current.DuplicateData), "佰佗佟佖", true);
                             base.Session.Targets.RemoveAll(x => x.Url == item.Url);
+                            Invoke(new Action(IncreaseProgress));
                         }
                         else
                         {
@@ -205,6 +207,7 @@ namespace Obsalin
             catch (Exception ex)
             {
                 AddLog(string.Format("ᴏᴃᴂᴀᴘᴀ{0}: {1}", step, ex.Message), "ὌὉὈὠὁὐ", true);
+                StopScrape();
             }
         }
     }

@@ -114,7 +114,7 @@ namespace Obsalin
                 if (IntervalDetailMin.Text == "？") IntervalDetailMin.Text = "1";
                 if (IntervalDetailMax.Text == "？") IntervalDetailMax.Text = "1";
 
-                if (StringHelper.Right(FilterUrls.Text, 1) == "\r\n") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
+                if (StringHelper.Right(FilterUrls.Text, 2) == "\r\n") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 2);
 
                 posWhere = 3;
 
@@ -134,6 +134,8 @@ namespace Obsalin
             catch (Exception ex)
             {
                 App.Debug($"(Form {posWhere}) {ex.Message}", "protected_override_void_WndProc");
+                ShowErrorDialog(ex.Message);
+                DialogResult = DialogResult.None;
             }
         }
 

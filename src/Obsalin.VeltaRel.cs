@@ -1,4 +1,6 @@
 using System;
+using System.Windows.Forms;
+using Mapster;
 using Microsoft.Web.WebView2.Core;
 
 namespace Obsalin {
@@ -47,7 +49,9 @@ namespace Obsalin {
 
         private void BtnOtherOptions_Click(object sender, EventArgs e)
         {
-            using (var frm = new FrmVeltaRelSetting(Session)) frm.ShowDialog(this);
+            var cfg = Session.Cfg.Adapt<AppSettings>();
+            using (var frm = new FrmVeltaRelSetting(Session))
+                if (frm.ShowDialog(this) != DialogResult.OK) Session.Cfg = cfg;
             InitCallBackFilter();
             SaveSession(false);
         }

@@ -1,5 +1,5 @@
 // Stand-in for the Sunny.UI control library (not served for net48): thin subclasses of the
-// Windows Forms controls the designers use, UIForm's success dialog and UIEditForm's OK/Cancel.
+// Windows Forms controls the designers use, UIForm's success and error dialogs and UIEditForm's OK/Cancel.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,7 +10,17 @@ namespace Sunny.UI
         /// <summary>A modal box with the message and an OK button; showMask is not drawn here.</summary>
         public void ShowSuccessDialog(string message, bool showMask = false)
         {
-            using (var dialog = new Form { Text = "Success", StartPosition = FormStartPosition.CenterParent, Size = new Size(360, 160) })
+            ShowMessageDialog("Success", message);
+        }
+
+        public void ShowErrorDialog(string message, bool showMask = false)
+        {
+            ShowMessageDialog("Error", message);
+        }
+
+        void ShowMessageDialog(string title, string message)
+        {
+            using (var dialog = new Form { Text = title, StartPosition = FormStartPosition.CenterParent, Size = new Size(360, 160) })
             {
                 var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
                 dialog.Controls.Add(new Label { Text = message, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });

@@ -70,7 +70,7 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void ABoxWithNoNumberIsReportedAndTheDialogCloses()
+        public void ABoxWithNoNumberIsShownAsAnErrorAndTheOldSettingsStay()
         {
             Run(() =>
             {
@@ -78,17 +78,20 @@ namespace Obsalin.Tests
                 var trace = new StringWriter();
                 var listener = new TextWriterTraceListener(trace);
                 Trace.Listeners.Add(listener);
+                string error = null;
                 InDialog(form, d =>
                 {
                     Box(d, "Username").Text = "user";
                     Box(d, "IntervalListMin").Text = "abc";
+                    OnForm(f => f.Text == "Error", f => { error = f.Controls[0].Text; f.Close(); });
                     Get<Button>(d, "btnOK").PerformClick();
                 });
                 listener.Flush();
                 Trace.Listeners.Remove(listener);
 
                 Assert.Contains("(Form 3)", trace.ToString());
-                Assert.Equal("user", form.Session.Cfg.Username);
+                Assert.NotEmpty(error);
+                Assert.Equal("", form.Session.Cfg.Username);
                 Assert.Equal(new AppSettings().IntervalListMin, form.Session.Cfg.IntervalListMin);
                 Assert.True(form.Visible);
             });
