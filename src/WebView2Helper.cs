@@ -30,16 +30,9 @@ namespace Obsalin
         }
 
         /// <summary>The first element at the XPath, or null when there is none or the search fails.</summary>
-        public static async Task<HtmlElement> FindElementSafe(WebView2DevToolsContext driver, string xpath, bool isXPath)
+        public static Task<HtmlElement> FindElementSafe(WebView2DevToolsContext driver, string xpath, bool isXPath)
         {
-            try
-            {
-                return (await driver.XPathAsync(xpath)).FirstOrDefault();
-            }
-            catch (Exception)
-            {
-                return null;
-            }
+            return WaitElementSafe(driver, xpath, isXPath, 0);
         }
     }
 }
