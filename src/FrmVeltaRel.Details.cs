@@ -17,7 +17,7 @@ namespace Obsalin
         private async void Scrape()
         {
             int step = 0;
-            base.Session.LastProcess = $"";
+            Session.LastProcess = "";
             string currentUrl = "";
             try
             {
@@ -34,46 +34,46 @@ namespace Obsalin
                 step = 2;
                 foreach (var target in Session.Targets.ToList())
                 {
-                    if (!base.Session.IsProcessing) return;
+                    if (!Session.IsProcessing) return;
 
                     step = 3;
                     var item = target.Adapt<Lead>();
                     index += 1;
                     currentUrl = item.Url;
-                    AddLog(string.Format("ᾶ´ᾰ῭ῥᾶῼᾰῢᾶ\u1FFFᾰῤ῭ῷ῭ᾶ῾ᾰ", BaseConfig<CT>.Current.GetDetail, index, total, item.Name), "", true);
+                    AddLog(string.Format("ᾶ´ᾰ῭ῥᾶῼᾰῢᾶ\u1FFFᾰῤ῭ῷ῭ᾶ῾ᾰ", CT.Current.GetDetail, index, total, item.Name), "", true);
 
                     await Browser.NavigateAndWaitAsync(item.Url, 30000);
 
-                    if (!base.Session.IsProcessing) return;
+                    if (!Session.IsProcessing) return;
 
                     step = 5;
                     item.ExtId = null;
-                    item.Category = base.Session.Category;
+                    item.Category = Session.Category;
 
                     step = 6;
-                    if (base.IsDevelopment) App.IsiListKode(ToolId, 201, "ᄺᄑᄖᄐᄓᄊᄅᄙᄏᄁᄔᄞᄔᄐᄎᄙᄅᄊᄑᄙᄎᄌᄊ", "");
+                    if (IsDevelopment) App.IsiListKode(ToolId, 201, "ᄺᄑᄖᄐᄓᄊᄅᄙᄏᄁᄔᄞᄔᄐᄎᄙᄅᄊᄑᄙᄎᄌᄊ", "");
                     var containerCode = App.ProsesCode(ToolId, "");
                     if (containerCode.IsNullOrEmpty()) containerCode = "";
-                    var stuNmHtml = await WebView2Helper.WaitElementSafe(base.Driver, containerCode, true, 30000);
-                    if (stuNmHtml == null)
+                    var container = await WebView2Helper.WaitElementSafe(Driver, containerCode, true, 30000);
+                    if (container == null)
                     {
                         AddLog("", "ܟܸܹܰ", true);
-                        base.Session.Targets.RemoveAll(x => x.Url == item.Url);
+                        Session.Targets.RemoveAll(x => x.Url == item.Url);
                         Invoke(new Action(IncreaseProgress));
                     }
                     else
                     {
                         step = 7;
-                        if (base.IsDevelopment) App.IsiListKode(ToolId, 201, "\u1d5c᷎᷍៕៕᷐᷏ﬄﬃﬅᷔᷕ᷒ᷓ᷒៕\u1dfcᷘᷙέСﬃﬅኮф៕៕୭යේċᷠᷞᷘୗක\u1dfdฏභฏဒୠ৶୭ৠକධѲመⳏ⢀⃅ဒїፉ୘ಜࡌ४ꙩҬѿ⃫ଇﺈൎ൏✢✪✌☀ൎັູ⃜ຖุູິ᷐ᷗ⃕∝⃛ⵇᷤﬓױײښ㜻聲ᷢᷤۼޭﬄ✪ﯘﯝᵦฏαⵂᷲឌឌﰗFrom", "렐렑렑롖레");
+                        if (IsDevelopment) App.IsiListKode(ToolId, 201, "\u1d5c᷎᷍៕៕᷐᷏ﬄﬃﬅᷔᷕ᷒ᷓ᷒៕\u1dfcᷘᷙέСﬃﬅኮф៕៕୭යේċᷠᷞᷘୗක\u1dfdฏභฏဒୠ৶୭ৠକධѲመⳏ⢀⃅ဒїፉ୘ಜࡌ४ꙩҬѿ⃫ଇﺈൎ൏✢✪✌☀ൎັູ⃜ຖุູິ᷐ᷗ⃕∝⃛ⵇᷤﬓױײښ㜻聲ᷢᷤۼޭﬄ✪ﯘﯝᵦฏαⵂᷲឌឌﰗFrom", "렐렑렑롖레");
                         var nameCode = App.ProsesCode(ToolId, "");
                         if (nameCode.IsNullOrEmpty()) nameCode = "";
-                        var nameEls = await stuNmHtml.XPathAsync(nameCode);
+                        var nameEls = await container.XPathAsync(nameCode);
                         if (nameEls.Length > 0) item.Name = await nameEls[0].EvaluateFunctionAsync<string>("", nameEls[0]);
 
-                        if (base.IsDevelopment) App.IsiListKode(ToolId, 201, "\u1d5c᷎᷍៕៕᷐᷏ﬄﬃﬅ᷏ᷔᷕ᷒ᷓ᷒័៘\u1dfcᷘᷙέСﬃﬅŚש㤈囸㥺敲喜㔷ᷠᷞᷘஙஔୠ৶୭ৠକධѲመⳏ⢀⃅୚உឪ㗯溷份狨᷏ച:㗣㷥呻ല※ǋǀ⃎ஞ஗ളⵢ⃓ࠅࡣش煻⬹Ⲓ⋟栐⋪ș∋ŀǀ⃕ఐⳋⷍ⃀ﰪᾴ࿉಍ᷳ⃗⃐౧ജₓॾⵤ⃚႗࿋⃟堿⃖ഒᷝಖ⳧౯᷃Ⓚᷚᷝॄᷢ⃕⃃ۼⲝ⃓ᷢↀὉᷝᷤ₃213번지", "");
-                        var photo = App.ProsesCode(ToolId, "");
-                        if (photo.IsNullOrEmpty()) photo = "";
-                        var photoEls = await stuNmHtml.XPathAsync(photo);
+                        if (IsDevelopment) App.IsiListKode(ToolId, 201, "\u1d5c᷎᷍៕៕᷐᷏ﬄﬃﬅ᷏ᷔᷕ᷒ᷓ᷒័៘\u1dfcᷘᷙέСﬃﬅŚש㤈囸㥺敲喜㔷ᷠᷞᷘஙஔୠ৶୭ৠକධѲመⳏ⢀⃅୚உឪ㗯溷份狨᷏ച:㗣㷥呻ല※ǋǀ⃎ஞ஗ളⵢ⃓ࠅࡣش煻⬹Ⲓ⋟栐⋪ș∋ŀǀ⃕ఐⳋⷍ⃀ﰪᾴ࿉಍ᷳ⃗⃐౧ജₓॾⵤ⃚႗࿋⃟堿⃖ഒᷝಖ⳧౯᷃Ⓚᷚᷝॄᷢ⃕⃃ۼⲝ⃓ᷢↀὉᷝᷤ₃213번지", "");
+                        var photoCode = App.ProsesCode(ToolId, "");
+                        if (photoCode.IsNullOrEmpty()) photoCode = "";
+                        var photoEls = await container.XPathAsync(photoCode);
                         if (photoEls.Length > 0)
                         {
                             var photoHtml = await photoEls[0].EvaluateFunctionAsync<string>("");
@@ -82,38 +82,38 @@ namespace Obsalin
                         }
 
                         step = 11;
-                        if (base.IsDevelopment) App.IsiListKode(ToolId, 201, "ᶲᶻᶴⵂⲑⲚﯘﯝষߌ絙what⃘仚狢Ň̀Ŀŀ∀ↀᷝℸℴᷘᷲﺈ⃚₾ເఇោŀŀŀ⻩姯₿⃘𞴧𞴜𞴦ދޓᷲↁↅṽⳤᷝᷤၳᷲప౯¤᷐᷏₩᷐᷏₩᷎᷍Ⲕ៖ְָױײߵࠌݿ⏀∵ᷙᷚ㤭能⠹ഔᷣᷜ忌慷悰㷆᷎᷍៕᷎ᷙᷝ᷍Ⲕ៖ָࠁ៕⃞౯ℸℴᷘᷲⵙrhs", "ﭴﭵﭵשׁ");
+                        if (IsDevelopment) App.IsiListKode(ToolId, 201, "ᶲᶻᶴⵂⲑⲚﯘﯝষߌ絙what⃘仚狢Ň̀Ŀŀ∀ↀᷝℸℴᷘᷲﺈ⃚₾ເఇោŀŀŀ⻩姯₿⃘𞴧𞴜𞴦ދޓᷲↁↅṽⳤᷝᷤၳᷲప౯¤᷐᷏₩᷐᷏₩᷎᷍Ⲕ៖ְָױײߵࠌݿ⏀∵ᷙᷚ㤭能⠹ഔᷣᷜ忌慷悰㷆᷎᷍៕᷎ᷙᷝ᷍Ⲕ៖ָࠁ៕⃞౯ℸℴᷘᷲⵙrhs", "ﭴﭵﭵשׁ");
                         var addressCode = App.ProsesCode(ToolId, "");
                         if (addressCode.IsNullOrEmpty()) addressCode = "碏碎碎磑";
-                        var citiesEl = await base.Driver.XPathAsync(addressCode);
-                        if (citiesEl.Length > 0)
+                        var addressEls = await Driver.XPathAsync(addressCode);
+                        if (addressEls.Length > 0)
                         {
-                            item.Address = await citiesEl.First().EvaluateFunctionAsync<string>("Address = value;", citiesEl.First());
+                            item.Address = await addressEls.First().EvaluateFunctionAsync<string>("Address = value;", addressEls.First());
                             var parts = item.Address.Split("냿", StringSplitOptions.None);
                             if (parts.Length > 1) item.City = parts[parts.Length - 2];
                             item.Country = "ᄺᄍᄔᄟᄙᄊᄑᄙ";
                         }
 
                         step = 12;
-                        if (base.IsDevelopment) App.IsiListKode(ToolId, 201, "ퟌퟮ\uD7FFퟏퟮ\uD7FFퟪퟢퟧퟔퟛퟣퟤퟥퟮ", "⏯⏮⏮⎨⎚⎢⎮⎯⎵⎠⎨⎯⎲⏩⎁⎢⎭⎠⎲⎲⏭⏦⎧⎨⏬⎱⎩⎮⎯⎤⏦⏨⎜⏮⏯⏯");
+                        if (IsDevelopment) App.IsiListKode(ToolId, 201, "ퟌퟮ\uD7FFퟏퟮ\uD7FFퟪퟢퟧퟔퟛퟣퟤퟥퟮ", "⏯⏮⏮⎨⎚⎢⎮⎯⎵⎠⎨⎯⎲⏩⎁⎢⎭⎠⎲⎲⏭⏦⎧⎨⏬⎱⎩⎮⎯⎤⏦⏨⎜⏮⏯⏯");
                         var phoneCode = App.ProsesCode(ToolId, "");
                         if (phoneCode.IsNullOrEmpty()) phoneCode = "";
-                        var phoneEls = await stuNmHtml.XPathAsync(phoneCode);
+                        var phoneEls = await container.XPathAsync(phoneCode);
                         if (phoneEls.Length > 0)
                         {
                             item.Phone = await phoneEls.First().EvaluateFunctionAsync<string>("const classes = target.className.split(' ');", phoneEls.First());
                             var re = new string[] { "쭺", "ܜܚܖ", "瘷", "ꛪ", "㳮", "赯", "䁆", "䔆" };
                             item.Phone = item.Phone.ReplaceByEmpty(re);
 
-                            if (!string.IsNullOrEmpty(item.Phone)) item.Phone = StringHelper.FormatPhone(item.Phone, base.Session.Cfg.PhoneFormat, base.Session.Cfg.FilterPhoneInitial);
-                            if (!string.IsNullOrEmpty(item.Phone2)) item.Phone2 = StringHelper.FormatPhone(item.Phone2, base.Session.Cfg.PhoneFormat, base.Session.Cfg.FilterPhoneInitial);
+                            if (!string.IsNullOrEmpty(item.Phone)) item.Phone = StringHelper.FormatPhone(item.Phone, Session.Cfg.PhoneFormat, Session.Cfg.FilterPhoneInitial);
+                            if (!string.IsNullOrEmpty(item.Phone2)) item.Phone2 = StringHelper.FormatPhone(item.Phone2, Session.Cfg.PhoneFormat, Session.Cfg.FilterPhoneInitial);
                         }
 
                         step = 12;
-                        if (base.IsDevelopment) App.IsiListKode(ToolId, 201, "\u1d5c᷎᷍៕៕᷐᷏ﬄﬃﬅ᷏ᷔᷕ᷒ᷓ᷒័៘\u1dfcᷘᷙέСﬃﬅᷠᷴᷲᷞᷘୠ৶୭ৠକධѲመⳏ⢀⃅ᾩᷲᷞᷘୱީᷢᷤ₃Ŀ∀ↀ⃘⃘ᷝᷚὨὪὬᷙἲ⃘ᷝutm", "");
+                        if (IsDevelopment) App.IsiListKode(ToolId, 201, "\u1d5c᷎᷍៕៕᷐᷏ﬄﬃﬅ᷏ᷔᷕ᷒ᷓ᷒័៘\u1dfcᷘᷙέСﬃﬅᷠᷴᷲᷞᷘୠ৶୭ৠକධѲመⳏ⢀⃅ᾩᷲᷞᷘୱީᷢᷤ₃Ŀ∀ↀ⃘⃘ᷝᷚὨὪὬᷙἲ⃘ᷝutm", "");
                         var emailCode = App.ProsesCode(ToolId, "");
                         if (emailCode.IsNullOrEmpty()) emailCode = "";
-                        var emailEls = await stuNmHtml.XPathAsync(emailCode);
+                        var emailEls = await container.XPathAsync(emailCode);
                         if (emailEls.Length > 0)
                         {
                             item.Email = await emailEls.First().EvaluateFunctionAsync<string>("", emailEls.First());
@@ -132,14 +132,14 @@ namespace Obsalin
 
                         if (duplicate != null)
                         {
-                            AddLog(string.Format("", step, item.Url, BaseConfig<CT>.Current.DuplicateData), "佰佗佟佖", true);
-                            base.Session.Targets.RemoveAll(x => x.Url == item.Url);
+                            AddLog(string.Format("", step, item.Url, CT.Current.DuplicateData), "佰佗佟佖", true);
+                            Session.Targets.RemoveAll(x => x.Url == item.Url);
                             Invoke(new Action(IncreaseProgress));
                         }
                         else
                         {
                             step = 15;
-                            var websiteEls = await base.Driver.XPathAsync("");
+                            var websiteEls = await Driver.XPathAsync("");
                             if (websiteEls.Length > 0)
                             {
                                 item.Website = await websiteEls[0].EvaluateFunctionAsync<string>("", websiteEls[0]);
@@ -149,7 +149,7 @@ namespace Obsalin
                             if (!string.IsNullOrEmpty(item.ExtId))
                             {
                                 step = 19;
-                                base.Session.Targets.RemoveAll(x => x.Url == item.Url);
+                                Session.Targets.RemoveAll(x => x.Url == item.Url);
                                 Result.AddData(item);
                                 var tabRes = new TabResult
                                 {
@@ -162,7 +162,7 @@ namespace Obsalin
                                     State = 130
                                 };
                                 Invoke(new Action(() => AddResultRow(item, tabRes)));
-                                base.Session.LastUpdate = DateTime.Now;
+                                Session.LastUpdate = DateTime.Now;
                                 SaveSession(false);
                                 FrmMenu.SetResultCount(Account, Result.Datas.Count.ToString());
                             }
@@ -171,23 +171,23 @@ namespace Obsalin
                             Invoke(new Action(() => { Progres.Value += 1; }));
 
                             step = 18;
-                            if (base.Session.IsDebug) AddLog(JsonConvert.SerializeObject(item), "瀿瀘瀐瀙", true);
+                            if (Session.IsDebug) AddLog(JsonConvert.SerializeObject(item), "瀿瀘瀐瀙", true);
 
-                            if (!base.Session.IsProcessing) return;
+                            if (!Session.IsProcessing) return;
                         }
                     }
 
                     step = 19;
-                    var SleepAccount = new RandomGenerator().RandomNumber(base.Session.Cfg.IntervalDetailMin, base.Session.Cfg.IntervalDetailMax);
-                    ShowWaiting(SleepAccount);
-                    await Task.Delay(SleepAccount * 1000);
+                    var delay = new RandomGenerator().RandomNumber(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax);
+                    ShowWaiting(delay);
+                    await Task.Delay(delay * 1000);
                 }
 
                 step = 20;
                 StopScrape();
                 timerSaveSetting.Enabled = false;
-                base.Session.LastProcess = "Selesai";
-                base.Session.LastUpdate = DateTime.Now;
+                Session.LastProcess = "Selesai";
+                Session.LastUpdate = DateTime.Now;
                 SaveSession(false);
 
                 step = 21;
@@ -200,9 +200,9 @@ namespace Obsalin
 
                 step = 22;
                 Browser.WebView.CoreWebView2.Navigate(currentUrl);
-                var completedMessage = BaseConfig<CT>.Current.Completed.Replace("JsObsalin", ToolName);
+                var completedMessage = CT.Current.Completed.Replace("JsObsalin", ToolName);
                 AddLog(completedMessage, "", true);
-                base.ShowSuccessDialog(completedMessage, true);
+                ShowSuccessDialog(completedMessage, true);
             }
             catch (Exception ex)
             {
