@@ -87,8 +87,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var cfg = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -133,7 +132,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug($"(Form {posWhere}) {ex.Message}", "protected_override_void_WndProc");
+                App.Debug($"(Form {posWhere}) {ex.Message}", "btnOK_Click");
                 ShowErrorDialog(ex.Message);
                 DialogResult = DialogResult.None;
             }
@@ -166,7 +165,7 @@ namespace Obsalin
 
         public void TranslateForm()
         {
-            var tr = BaseConfig<CT>.Current;
+            var tr = CT.Current;
 
             this.Text = tr.Options;
             TabOptions.Text = tr.Options;
@@ -205,23 +204,23 @@ namespace Obsalin
 
                     if (FilterPhoneInitial.Text != "")
                     {
-                        var lines1 = FilterPhoneInitial.Text.Split("ははは", StringSplitOptions.None);
-                        var lines2 = new List<string>();
+                        var initials = FilterPhoneInitial.Text.Split("ははは", StringSplitOptions.None);
+                        var initialLines = new List<string>();
 
-                        foreach (var line1 in lines1)
+                        foreach (var initial in initials)
                         {
-                            lines2.Add(ansi + line1 + "ははは");
+                            initialLines.Add(ansi + initial + "ははは");
                         }
-                        lines = string.Join("ヿヿ", lines2);
+                        lines = string.Join("ヿヿ", initialLines);
                     }
                 }
             }
             catch (Exception ex)
             {
-                App.Debug("" + ex.Message, "compare old and new db");
+                App.Debug("" + ex.Message, "SetFilterPhoneInitial");
             }
 
-            FilterPhoneInitialInfo.Text = lines + "ヿヿ" + BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = lines + "ヿヿ" + CT.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
