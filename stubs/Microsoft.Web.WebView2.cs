@@ -49,7 +49,7 @@ namespace Microsoft.Web.WebView2.Core
         /// </summary>
         public void Navigate(string uri)
         {
-            var request = new CoreWebView2WebResourceRequestedEventArgs(uri);
+            var request = new CoreWebView2WebResourceRequestedEventArgs();
             if (filters.Any(f => Regex.IsMatch(uri, "^" + Regex.Escape(f.Key).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase)))
             {
                 WebResourceRequested?.Invoke(this, request);
@@ -92,7 +92,7 @@ namespace Microsoft.Web.WebView2.Core
     {
         public CoreWebView2WebResourceResponse CreateWebResourceResponse(Stream content, int statusCode, string reasonPhrase, string headers)
         {
-            return new CoreWebView2WebResourceResponse { Content = content, StatusCode = statusCode, ReasonPhrase = reasonPhrase };
+            return new CoreWebView2WebResourceResponse { Content = content, StatusCode = statusCode };
         }
     }
 
@@ -100,24 +100,13 @@ namespace Microsoft.Web.WebView2.Core
     {
         public Stream Content { get; set; }
         public int StatusCode { get; set; }
-        public string ReasonPhrase { get; set; }
-    }
-
-    public class CoreWebView2WebResourceRequest
-    {
-        public string Uri { get; internal set; }
     }
 
     public class CoreWebView2WebResourceRequestedEventArgs : EventArgs
     {
-        internal CoreWebView2WebResourceRequestedEventArgs(string uri)
-        {
-            Request = new CoreWebView2WebResourceRequest { Uri = uri };
-        }
+        internal CoreWebView2WebResourceRequestedEventArgs() { }
 
-        public CoreWebView2WebResourceRequest Request { get; }
         public CoreWebView2WebResourceResponse Response { get; set; }
-        public CoreWebView2WebResourceContext ResourceContext => CoreWebView2WebResourceContext.Document;
     }
 
     public class CoreWebView2NavigationCompletedEventArgs : EventArgs
